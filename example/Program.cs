@@ -1,5 +1,4 @@
 #:project ../src/Chickenification.csproj
-// Plays the host: the scene, BepInEx loading the plugin, the game and its frames.
 using Chickenification;
 using UnityEngine;
 

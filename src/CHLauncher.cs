@@ -5,9 +5,9 @@ namespace Chickenification
     [BepInPlugin("renvara.chickenification", "Chickenification", "1.0.0")]
     public class CHLauncher : BaseUnityPlugin
     {
-        public CHLauncher()
+        public void Awake()
         {
-            // Runs at plugin construction, before the game services exist.
+            // Runs as the plugin awakes, before the game services exist.
             CHBinder.UnitGlad();
         }
     }

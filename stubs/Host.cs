@@ -38,7 +38,16 @@ namespace UnityEngine
     {
         private Object component;
 
-        public T AddComponent<T>() where T : Object, new() => (T)(component = new T());
+        public T AddComponent<T>() where T : Object, new()
+        {
+            // Unity bars objects made in constructors.
+            if ((component = new T()) != all.Last())
+            {
+                throw new InvalidOperationException();
+            }
+            typeof(T).GetMethod("Awake")?.Invoke(component, null);
+            return (T)component;
+        }
 
         public T GetComponent<T>() where T : Object => component as T;
     }
