@@ -11,7 +11,7 @@ namespace Chickenification
     {
         private static CHBinder instance;
 
-        public static void UnitGlad()
+        public static void Init()
         {
             if (!instance)
             {

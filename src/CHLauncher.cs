@@ -8,7 +8,7 @@ namespace Chickenification
         public void Awake()
         {
             // Runs as the plugin awakes, before the game services exist.
-            CHBinder.UnitGlad();
+            CHBinder.Init();
         }
     }
 }
