@@ -22,10 +22,10 @@ namespace Chickenification
                 instance = o.AddComponent<CHBinder>();
             }
             // Each call starts another coroutine, and each one loads the bundle again.
-            instance.StartCoroutine(StartUnitgradLate());
+            instance.StartCoroutine(SwapMeshesWhenLoaded());
         }
 
-        private static IEnumerator StartUnitgradLate()
+        private static IEnumerator SwapMeshesWhenLoaded()
         {
             AssetBundle chickenification = AssetBundle.LoadFromMemory(Properties.Resources.chickenification);
             // ServiceLocator must exist before GetService can be asked for the save loader.
