@@ -33,8 +33,7 @@ namespace Chickenification
             yield return new WaitUntil(() => ServiceLocator.GetService<ISaveLoaderService>() != null);
             // Add a short delay to give the scene time to load in other things. This delay can be adjusted depending how it looks in-game
             yield return new WaitForSeconds(0.5f);
-            MeshFilter[] meshFilters = Resources.FindObjectsOfTypeAll<MeshFilter>();
-            foreach (MeshFilter meshFilter in meshFilters)
+            foreach (MeshFilter meshFilter in Resources.FindObjectsOfTypeAll<MeshFilter>())
             {
                 // Filters whose object was destroyed or that have no mesh are skipped.
                 if (meshFilter && meshFilter.mesh)
